@@ -201,8 +201,10 @@ namespace ByteScan
 			// re-evaluates which selection applies.
 			if ((file1ready && file2ready && groupFiles.Enabled) || (folderReady && groupFolder.Enabled)){
 					compare_btn.Enabled = true;
+					readyToCompare = true;
 				}else{
 					compare_btn.Enabled = false;
+					readyToCompare = false;
 				}
 		}
 		
