@@ -80,8 +80,11 @@ namespace ByteScan
                     return;
                 }
             }
-
-            paddingRun = 0; 
+            else
+            {
+                paddingRun = 0;
+            }
+            lastPadded = i;
 
             currentMatchRun++;
 

@@ -58,6 +58,32 @@ namespace ByteScan.Tests
         }
 
         [Fact]
+        public void longPaddingRunsEndTheByteMatchRun()
+        {
+            using (Ui ui = new Ui())
+            {
+                byte[] content1 = join(join(Ui.random(1, 300), new byte[3000]), Ui.random(2, 300));
+                byte[] content2 = (byte[])content1.Clone();
+                content2[content2.Length - 1] ^= 1;
+                StringWriter console = new StringWriter();
+                TextWriter standard = Console.Out;
+                Console.SetOut(console);
+                try
+                {
+                    chooseAndCompare(ui, content1, content2);
+                }
+                finally
+                {
+                    Console.SetOut(standard);
+                }
+
+                // Without the padding rule the run would span all 3,599 matching bytes.
+                Match run = Regex.Match(console.ToString(), @"longest Run  : (\d+)\s*$", RegexOptions.Multiline);
+                Assert.InRange(int.Parse(run.Groups[1].Value), 300, 330);
+            }
+        }
+
+        [Fact]
         public void unrelatedFilesMatchLow()
         {
             using (Ui ui = new Ui())
