@@ -59,10 +59,10 @@ namespace ByteScan
 
             }
             
-            catch(XmlException)
+            catch(Exception)
             {
-                // Only XmlException is caught here, so errors of other types from Load, such as a
-                // missing file, pass to the caller.
+                // Besides a file that is not XML, a missing, locked or unreadable file is reported
+                // here too.
                 MessageBox.Show("XML format could not be loaded.", "OK", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             // The array always has eight entries; any value not read is zero.
@@ -143,7 +143,7 @@ namespace ByteScan
                 MessageBox.Show("XML file saved.", "OK", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
-            catch (XmlException)
+            catch (Exception)
             {
                 MessageBox.Show("XML file not written. Please check Read / Write privileges.");
             }

@@ -67,6 +67,18 @@ namespace ByteScan.Tests
         }
 
         [Fact]
+        public void saveToAFolderThatIsNotThereSaysSo()
+        {
+            using (Ui ui = new Ui())
+            {
+                string path = Path.Combine(ui.dir, "missing", "mine.xml");
+
+                Assert.Equal(new[] { "XML file not written. Please check Read / Write privileges." }, ui.click("save_btn", path));
+                Assert.Equal("<Def. Profile>", ui.get<TextBox>("profile_txt").Text);
+            }
+        }
+
+        [Fact]
         public void loadRefusesAFileThatIsNotXml()
         {
             using (Ui ui = new Ui())
