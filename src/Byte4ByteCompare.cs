@@ -192,12 +192,14 @@ namespace ByteScan
             // Each value is peeked by reading and then seeking back one byte, so both positions
             // are unchanged. ReadKey blocks until a key is pressed.
             Console.WriteLine("> z80 | i origin {0:X}", f1.Seek(0, SeekOrigin.Current));
-            Console.WriteLine("i value                                      {0:X}", f1.ReadByte());
-            f1.Seek(-1, SeekOrigin.Current);
+            int valueI = f1.ReadByte();
+            Console.WriteLine("i value                                      {0:X}", valueI);
+            if (valueI != -1) f1.Seek(-1, SeekOrigin.Current);
             Console.WriteLine("");
             Console.WriteLine("> tzx | j origin {0:X}", f2.Seek(0, SeekOrigin.Current));
-            Console.WriteLine("j value                                      {0:X}", f2.ReadByte());
-            f2.Seek(-1, SeekOrigin.Current);
+            int valueJ = f2.ReadByte();
+            Console.WriteLine("j value                                      {0:X}", valueJ);
+            if (valueJ != -1) f2.Seek(-1, SeekOrigin.Current);
             Console.WriteLine("");
            
             Console.WriteLine("trial: " + trialBytes);
