@@ -139,9 +139,10 @@ namespace ByteScan
 		private void writeToFile(string name)
 {
 			
-			// The footer is appended to scanWin itself before its lines are written, so it stays
-			// in the window afterwards. The values listed are the controls' current values, which
-			// may differ from what the scan used.
+			// The footer is appended to scanWin itself before its lines are written, and the
+			// window's text is put back afterwards, so each saved file has one footer. The values
+			// listed are the controls' current values, which may differ from what the scan used.
+			string scan = scanWin.Text;
 			scanWin.AppendText("\n\n" + "__________________________________" + "User Settings" + "\n\n");
 			scanWin.AppendText("* Please note that user settings may have changed prior to scan. See 'Scan Settings' above for details. " + "\n\n");
 			scanWin.AppendText("Profile           : " + profile_txt.Text + "\n\n");
@@ -159,6 +160,7 @@ namespace ByteScan
 			scanWin.AppendText("www.bytecompare-tools.example" + "\n\n");
 			scanWin.AppendText("EOF");
 			
+			try{
             StreamWriter o =
             File.CreateText(name);
             foreach(string n in scanWin.Lines)
@@ -166,6 +168,10 @@ namespace ByteScan
             o.WriteLine(n);
            }
           o.Close();
+			}catch(Exception){
+				MessageBox.Show("Scan file not written. Please check Read / Write privileges.");
+			}
+			scanWin.Text = scan;
         }
 		
 		private void resetProfile(){
@@ -407,6 +413,7 @@ namespace ByteScan
 		private void writeLog(string name)
 {
 			
+			try{
             StreamWriter o =
             File.CreateText(name);
             foreach(string n in logWin.Lines)
@@ -414,6 +421,9 @@ namespace ByteScan
             o.WriteLine(n);
            }
           o.Close();
+			}catch(Exception){
+				MessageBox.Show("Log file not written. Please check Read / Write privileges.");
+			}
         }
 		
 		private void load_btn_Click(object sender, System.EventArgs e)
@@ -451,8 +461,8 @@ namespace ByteScan
 		}
 		
 		/// <summary>
-		/// Creates the folder next to the executable. An existing folder is not an error, and only
-		/// an IOException is caught.
+		/// Creates the folder next to the executable. An existing folder is not an error, and a
+		/// folder that cannot be created, for want of rights too, is only reported on the console.
 		/// </summary>
 		private void dirCheck(string s){
 			System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath));
@@ -461,7 +471,7 @@ namespace ByteScan
 				di.CreateSubdirectory(s);
 			}
 			
-			catch (System.IO.IOException) {
+			catch (System.Exception) {
 				Console.WriteLine("Error creating directory.");
 			}	
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ByteScan.Properties;
@@ -138,13 +139,29 @@ namespace ByteScan.Tests
                 ui.click("saveScan_btn", scanFile);
                 ui.click("saveLog_btn", logFile);
 
-                Assert.Equal(ui.get<RichTextBox>("scanWin").Lines, File.ReadAllLines(scanFile));
+                string[] window = ui.get<RichTextBox>("scanWin").Lines;
+                Assert.Equal(window, File.ReadAllLines(scanFile).Take(window.Length));
                 Assert.Equal(ui.get<RichTextBox>("logWin").Lines, File.ReadAllLines(logFile));
                 string saved = File.ReadAllText(scanFile);
                 string footer = saved.Substring(saved.IndexOf("User Settings"));
                 Assert.Contains("Profile           : <New Profile>", footer);
                 Assert.Contains("Number of Blocks  : 50", footer);
                 Assert.EndsWith("EOF" + Environment.NewLine, footer);
+            }
+        }
+
+        [Fact]
+        public void savingToAFolderThatIsNotThereSaysSoAndKeepsTheScan()
+        {
+            using (Ui ui = new Ui())
+            {
+                chooseAndCompare(ui, Ui.random(1, 20000), Ui.random(2, 20000));
+                string scan = ui.get<RichTextBox>("scanWin").Text;
+                string missing = Path.Combine(ui.dir, "missing");
+
+                Assert.Equal(new[] { "Scan file not written. Please check Read / Write privileges." }, ui.click("saveScan_btn", Path.Combine(missing, "scan.txt")));
+                Assert.Equal(new[] { "Log file not written. Please check Read / Write privileges." }, ui.click("saveLog_btn", Path.Combine(missing, "log.txt")));
+                Assert.Equal(scan, ui.get<RichTextBox>("scanWin").Text);
             }
         }
 
