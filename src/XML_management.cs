@@ -18,7 +18,7 @@ namespace ByteScan
         {
             // The slot order is fixed: streamDivision, blockMax, blockMin, tolerance,
             // paddingTolerance, partition, headerOffset1, headerOffset2.
-            long []abc = new long[8];
+            long []settings = new long[8];
 
             try
             {
@@ -33,14 +33,14 @@ namespace ByteScan
                 try
                 {
                 
-                    abc[0] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/streamDivision").InnerText);
-                    abc[1] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/blockMax").InnerText);
-                    abc[2] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/blockMin").InnerText);
-                    abc[3] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/tolerance").InnerText);
-                    abc[4] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/paddingTolerance").InnerText);
-                    abc[5] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/partition").InnerText);
-                    abc[6] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/headerOffset1").InnerText);
-                    abc[7] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/headerOffset2").InnerText);                
+                    settings[0] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/streamDivision").InnerText);
+                    settings[1] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/blockMax").InnerText);
+                    settings[2] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/blockMin").InnerText);
+                    settings[3] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/tolerance").InnerText);
+                    settings[4] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/paddingTolerance").InnerText);
+                    settings[5] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/partition").InnerText);
+                    settings[6] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/headerOffset1").InnerText);
+                    settings[7] = long.Parse(doc.SelectSingleNode("PrawnstarProfile/headerOffset2").InnerText);                
 
                     //Trim Name to get profile name from address.
                     name = name.Remove(0, name.LastIndexOf(@"\") + 1);
@@ -66,7 +66,7 @@ namespace ByteScan
                 MessageBox.Show("XML format could not be loaded.", "OK", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             // The array always has eight entries; any value not read is zero.
-            return abc;
+            return settings;
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace ByteScan
 
                 // This element stores the full path as given, and load does not read it.
                 xmlTextWriter.WriteStartElement("name");
-                xmlTextWriter.WriteString(name.ToString());
+                xmlTextWriter.WriteString(name);
                 xmlTextWriter.WriteEndElement();
 
                 xmlTextWriter.WriteStartElement("streamDivision");
