@@ -12,7 +12,6 @@ namespace ByteScan
     {
 
         BlockBreakdown [] blockBreakdown;
-        BlockBreakdown tempBlock;
 
         long blocks;
         bool blocksCompared;
@@ -80,9 +79,7 @@ namespace ByteScan
 
         BlockBreakdown fetchBlock(long x)
         {
-            BlockBreakdown currentBlock = blockBreakdown[x];
-
-            return currentBlock;
+            return blockBreakdown[x];
         }
 
         /// <summary>
@@ -132,9 +129,7 @@ namespace ByteScan
 
         public bool isBlockMatched(long i)
         {
-            tempBlock = blockBreakdown[i];            
-
-            return tempBlock.isBlockMatched();            
+            return blockBreakdown[i].isBlockMatched();
         }
 
         /// <summary>
@@ -144,8 +139,7 @@ namespace ByteScan
         public void setBlockMatched(long i)
         {
          
-            tempBlock = blockBreakdown[i];
-            tempBlock.setBlockMatched();
+            blockBreakdown[i].setBlockMatched();
             matchesFound++;
            
         }

@@ -272,15 +272,13 @@ namespace ByteScan
 			string[] files;
 				string pathX;
 				string pathY;
-				string pathZ;
 				
 				if(groupFolder.Enabled){
 					
 					//select files from folder
-					pathZ = folderDialog1.SelectedPath;
 					// Only files at the top level of the folder are returned. The path comes from
 					// the dialog, not from textFolder.
-					files = Directory.GetFiles(pathZ);
+					files = Directory.GetFiles(folderDialog1.SelectedPath);
 					
 					for(int i = 0; i < files.Length; i++){
 					
@@ -389,8 +387,7 @@ namespace ByteScan
 			saveLog.InitialDirectory = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Logs";
 			
 			if(saveLog.ShowDialog() != DialogResult.Cancel){
-				string name = saveLog.FileName;
-				writeLog(name);	
+				writeLog(saveLog.FileName);
 			}
 		}
 		
@@ -404,8 +401,7 @@ namespace ByteScan
 			saveScan.InitialDirectory = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Scans";
 			
 			if(saveScan.ShowDialog() != DialogResult.Cancel){
-				string name = saveScan.FileName;
-				writeToFile(name);
+				writeToFile(saveScan.FileName);
 			}
 			
 		}
@@ -486,9 +482,8 @@ namespace ByteScan
 			saveSettings.InitialDirectory = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Profiles";
 			saveSettings.FileName = "New Profile";
 			if (saveSettings.ShowDialog() != DialogResult.Cancel){
-				string name = saveSettings.FileName;
 				// The argument order must match the indices read back in load_btn_Click.
-				XML_management.create((long)streamDivision_txt.Value, (long)blockMax_txt.Value, (long)blockMin_txt.Value, (long)tolerance_txt.Value, (long)paddingTolerance_txt.Value, (long)partition_txt.Value, (long)headerOffset1_txt.Value, (long)headerOffset2_txt.Value, name, profile_txt);
+				XML_management.create((long)streamDivision_txt.Value, (long)blockMax_txt.Value, (long)blockMin_txt.Value, (long)tolerance_txt.Value, (long)paddingTolerance_txt.Value, (long)partition_txt.Value, (long)headerOffset1_txt.Value, (long)headerOffset2_txt.Value, saveSettings.FileName, profile_txt);
 			}
 		}
 		
