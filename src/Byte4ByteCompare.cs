@@ -73,7 +73,7 @@ namespace ByteScan
           
             if (paddingValues.checkIfPadding(i) && i == lastPadded)
             {
-                paddingRun++;   ;
+                paddingRun++;
                 if (paddingRun >= paddingLimit)
                 {
                     currentMatchRun = 0;
@@ -161,9 +161,9 @@ namespace ByteScan
         {
             if (f2.Position >= (currentPos * currentPosI))
             {
-                Console.Write((Math.Round(((double)f2.Position / (double)f2.Length) * 100)) + " % > ");
+                Console.Write((Math.Round(((double)f2.Position / f2.Length) * 100)) + " % > ");
 
-                Console.WriteLine("longest Run  : " + (Math.Round((double)longestMatchRun / (double)f1.Length * 100)) + " %", 10);
+                Console.WriteLine("longest Run  : " + (Math.Round((double)longestMatchRun / f1.Length * 100)) + " %");
                 currentPosI++;
             }
 
@@ -217,7 +217,7 @@ namespace ByteScan
             Console.WriteLine("Matches      : " + goodMatch +" %");
             // The longest run is given as a percentage of f1's length; 2,500 of 10,000 bytes
             // prints 25 %.
-            Console.WriteLine("longest Run  : " + (Math.Round((double)longestMatchRun / (double)f1.Length * 100)) + " %", 10);
+            Console.WriteLine("longest Run  : " + (Math.Round((double)longestMatchRun / f1.Length * 100)) + " %");
             Console.WriteLine("longest Run  : " + longestMatchRun);
 
         }
