@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ByteScan.Properties;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -22,6 +23,12 @@ namespace ByteScan.Tests
         public Ui()
         {
             Directory.CreateDirectory(dir);
+            // Where a dialog's folder is missing, Mono opens the folder it remembers from an earlier
+            // run, or a Desktop that may not exist, and then refuses the typed path with a message
+            // of its own. File 1... and File 2... start in these folders; the save and load
+            // buttons' folders exist under MONO_IOMAP=all, which the test command sets.
+            Settings.Default.lastPath1 = dir;
+            Settings.Default.lastPath2 = dir;
             form.Show();
         }
 
